@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace ABbiCci
+{
+    public partial class versionForm : Form
+    {
+        public versionForm()
+        {
+            InitializeComponent();
+            Version version = System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
+            versionLabel.Text = "versione " + version.Major.ToString() + "." + version.Minor.ToString();
+        }
+    }
+}
