@@ -8,7 +8,7 @@ namespace ABbiCci
         public versionForm()
         {
             InitializeComponent();
-            Version version = System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
+            Version version = typeof(versionForm).Assembly.GetName().Version;
             versionLabel.Text = "versione " + version.Major.ToString() + "." + version.Minor.ToString();
         }
     }
