@@ -151,11 +151,19 @@ namespace ABbiCci.Tests
             Assert.Contains("Cancellato", g.Said());
         }
 
-        /// <summary>Immette le lettere giuste nelle caselle piene dello schema, tranne le ultime skip.</summary>
+        /// <summary>Immette le lettere giuste nelle caselle piene dello schema ancora vuote, tranne le ultime skip.</summary>
         static void Fill(Game g, int skip)
         {
-            var cells = Enumerable.Range(0, 25).Where(n => g.Board[n / 5, n % 5] > 0).ToArray();
+            var cells = Enumerable.Range(0, 25).Where(n => g.Board[n / 5, n % 5] > 0 && g.Grid.Rows[n / 5 + 1].Cells[n % 5 + 1].Value == null).ToArray();
             foreach (int n in cells.Take(cells.Length - skip)) g.Put(n / 5, n % 5, (char)g.Board[n / 5, n % 5]);
+        }
+
+        /// <summary>Quattordici lettere giuste e, per quindicesima, una lettera in una casella che va lasciata vuota.</summary>
+        static void FillWithAWrongLetter(Game g)
+        {
+            Fill(g, 1);
+            int blank = Enumerable.Range(0, 25).First(n => g.Board[n / 5, n % 5] == 0);
+            g.Put(blank / 5, blank % 5, 'A');
         }
 
         [Fact]
@@ -189,9 +197,7 @@ namespace ABbiCci.Tests
         {
             var g = new Game().Start();
             g.Key(Keys.T | Keys.Control);
-            Fill(g, 1);
-            int blank = Enumerable.Range(0, 25).First(n => g.Board[n / 5, n % 5] == 0);
-            g.Put(blank / 5, blank % 5, 'A');
+            FillWithAWrongLetter(g);
             Assert.Equal("failure", g.Sound());
             Assert.True(g.InputAllowed);
         }
@@ -203,13 +209,11 @@ namespace ABbiCci.Tests
             g.Key(Keys.S | Keys.Control);
             g.Key(Keys.T | Keys.Control);
             Fill(g, 0);
-            Assert.Equal(":Completato", g.Dialogs.Single().Substring(g.Dialogs[0].IndexOf(':')));
+            Assert.EndsWith(":Completato", g.Dialogs.Single());
             Assert.False(g.InputAllowed);
 
             g.Key(Keys.N | Keys.Control);
-            Fill(g, 1);
-            int blank = Enumerable.Range(0, 25).First(n => g.Board[n / 5, n % 5] == 0);
-            g.Put(blank / 5, blank % 5, 'A');
+            FillWithAWrongLetter(g);
             Assert.EndsWith(":Errori", g.Dialogs.Last());
             Assert.Null(g.Sound());
         }
