@@ -298,7 +298,7 @@ namespace ABbiCci.Tests
                 Assert.NotNull(line);
                 // la sua finestra è l'ultima aperta, sopra quelle dei test precedenti
                 string window = Run("xdotool search --onlyvisible --name ^ABbiCci$").Trim().Split('\n').Last();
-                Run("xdotool key --window " + window + " ctrl+k ctrl+v ctrl+q");
+                Run("xdotool key --delay 200 --window " + window + " ctrl+k ctrl+v ctrl+q");
                 Assert.True(game.WaitForExit(30000));
                 string said = game.StandardOutput.ReadToEnd();
                 Assert.Contains("Intro disattivata", said);
