@@ -713,18 +713,18 @@ namespace ABbiCci
             catch { }
             stopPlaying = false;
             loadAndPlayClip("Esci dal gioco");
-            using (StreamWriter writer = new StreamWriter(ConfigFileName))
+            try
             {
-                try
+                using (StreamWriter writer = new StreamWriter(ConfigFileName))
                 {
                     writer.WriteLine(INI_SILENT + "=" + silentCB.Checked.ToString());
                     writer.WriteLine(INI_SKIPINTRO + "=" + skipIntroCB.Checked.ToString());
                     writer.WriteLine(INI_REALTIMECHECK + "=" + RealTimecheckCB.Checked.ToString());
                 }
-                catch
-                {
+            }
+            catch
+            {
 
-                }
             }
             Environment.Exit(0);
         }

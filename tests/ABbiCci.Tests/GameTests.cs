@@ -288,6 +288,28 @@ namespace ABbiCci.Tests
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ABbiCci.exe");
             string config = Path.GetDirectoryName(exe) + @"\unoDueTreConfig.ini";
             File.Delete(config);
+            string said = Play(exe, "ctrl+k ctrl+v ctrl+q");
+            Assert.Contains("Intro disattivata", said);
+            Assert.Contains("ABbiCci di Mario Bianchi e Paolo Verdi. versione 1punto0", said);
+            Assert.Contains("Esci dal gioco", said);
+            Assert.Equal(new[] { "SILENT=False", "SKIPINTRO=True", "REALTIMECHECK=True" }, File.ReadAllLines(config));
+            File.Delete(config);
+
+            // impostazioni che non si possono scrivere (al loro posto c'è una cartella): il gioco esce lo stesso
+            Directory.CreateDirectory(config);
+            try
+            {
+                Assert.Contains("Esci dal gioco", Play(exe, "ctrl+q"));
+            }
+            finally
+            {
+                Directory.Delete(config);
+            }
+        }
+
+        /// <summary>Avvia il programma compilato, gli manda i tasti e ne attende l'uscita normale; rende quanto ha detto.</summary>
+        static string Play(string exe, string keys)
+        {
             var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
             start.EnvironmentVariables["LANG"] = "it_IT.UTF-8";
             start.EnvironmentVariables.Remove("LC_ALL");
@@ -298,15 +320,12 @@ namespace ABbiCci.Tests
                 Assert.NotNull(line);
                 // la sua finestra è l'ultima aperta, sopra quelle dei test precedenti
                 string window = Run("xdotool search --onlyvisible --name ^ABbiCci$").Trim().Split('\n').Last();
-                Run("xdotool key --delay 200 --window " + window + " ctrl+k ctrl+v ctrl+q");
+                Run("xdotool key --delay 200 --window " + window + " " + keys);
                 Assert.True(game.WaitForExit(30000));
                 string said = game.StandardOutput.ReadToEnd();
-                Assert.Contains("Intro disattivata", said);
-                Assert.Contains("ABbiCci di Mario Bianchi e Paolo Verdi. versione 1punto0", said);
-                Assert.Contains("Esci dal gioco", said);
+                Assert.Equal(0, game.ExitCode);
+                return said;
             }
-            Assert.Equal(new[] { "SILENT=False", "SKIPINTRO=True", "REALTIMECHECK=True" }, File.ReadAllLines(config));
-            File.Delete(config);
         }
 
         static string Run(string command)
