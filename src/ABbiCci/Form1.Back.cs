@@ -464,20 +464,22 @@ namespace ABbiCci
             }
             int r = dataGridView1.CurrentCell.RowIndex;
             int j = dataGridView1.CurrentCell.ColumnIndex;
-            if (keyData == (Keys.R | Keys.Control))
+            // una casella gialla del bordo, scelta col mouse, ha un indizio: non si legge né si cambia
+            bool onBorder = r == 0 || r == 6 || j == 0 || j == 6;
+            if (keyData == (Keys.R | Keys.Control) && !onBorder)
             {
                 readCell(r, j, false, true);
                 return true;
             }
 
-            if (keyData == (Keys.P | Keys.Control))
+            if (keyData == (Keys.P | Keys.Control) && !onBorder)
             {
                 readCell(r, j, true, false);
                 return true;
             }
             if (keyData == (Keys.Left))
             {
-                if (j == 1) showError();
+                if (j <= 1) showError();
                 else
                 {
                     j -= 1;
@@ -487,7 +489,7 @@ namespace ABbiCci
             }
             if (keyData == (Keys.Right))
             {
-                if (j == 5) showError();
+                if (j >= 5) showError();
                 else
                 {
                     j += 1;
@@ -497,7 +499,7 @@ namespace ABbiCci
             }
             if (keyData == (Keys.Up))
             {
-                if (r == 1) showError();
+                if (r <= 1) showError();
                 else
                 {
                     r -= 1;
@@ -507,7 +509,7 @@ namespace ABbiCci
             }
             if (keyData == (Keys.Down))
             {
-                if (r == 5) showError();
+                if (r >= 5) showError();
                 else
                 {
                     r += 1;
@@ -515,14 +517,14 @@ namespace ABbiCci
                 }
                 return true;
             }
-            if (keyData == Keys.Cancel || keyData == Keys.Back || keyData == Keys.Delete || keyData == Keys.Clear)
+            if ((keyData == Keys.Cancel || keyData == Keys.Back || keyData == Keys.Delete || keyData == Keys.Clear) && !onBorder)
             {
                 dataGridView1.Rows[r].Cells[j].Value = null;
                 loadAndPlayClip("Cancellato");
                 return true;
             }
             int key = (int)keyData;
-            if (key >= 65 && key <= 67)
+            if (key >= 65 && key <= 67 && !onBorder)
             {
                 treatChoise((char)keyData);
                 return true;

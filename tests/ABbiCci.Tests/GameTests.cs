@@ -110,6 +110,13 @@ namespace ABbiCci.Tests
             g.Key(Keys.Up);
             Assert.Equal(4, g.Grid.CurrentCell.RowIndex);
             Assert.Equal(4, g.Grid.CurrentCell.ColumnIndex);
+
+            // da una casella del bordo scelta col mouse
+            g.Grid.CurrentCell = g.Grid.Rows[0].Cells[2];
+            g.Key(Keys.Up);
+            Assert.Equal("error", g.Sound());
+            g.Key(Keys.Down);
+            Assert.Same(g.Grid.Rows[1].Cells[2], g.Grid.CurrentCell);
         }
 
         [Fact]
@@ -130,6 +137,11 @@ namespace ABbiCci.Tests
             Assert.Equal(Color.Red, g.Grid.Rows[1].Cells[c + 1].Style.ForeColor);
             Assert.Contains(" sbagliato", g.Said());
 
+            // l'indizio nord della colonna, scelto col mouse, non cambia
+            g.Grid.CurrentCell = g.Grid.Rows[0].Cells[c + 1];
+            g.Key((Keys)wrong);
+            Assert.Equal(right, g.Grid.CurrentCell.Value);
+
             g.Key(Keys.T | Keys.Control);
             g.Put(1, c, right);
             Assert.Equal(right, g.Grid.Rows[2].Cells[c + 1].Value);
@@ -149,6 +161,11 @@ namespace ABbiCci.Tests
             g.Key(Keys.Delete);
             Assert.Null(g.Grid.Rows[3].Cells[3].Value);
             Assert.Contains("Cancellato", g.Said());
+
+            g.Grid.CurrentCell = g.Grid.Rows[3].Cells[0];
+            object clue = g.Grid.CurrentCell.Value;
+            g.Key(Keys.Delete);
+            Assert.Equal(clue, g.Grid.CurrentCell.Value);
         }
 
         /// <summary>Immette le lettere giuste nelle caselle piene dello schema ancora vuote, tranne le ultime skip.</summary>
@@ -233,6 +250,11 @@ namespace ABbiCci.Tests
 
             g.Key(Keys.P | Keys.Control);
             Assert.Equal("riga 2" + nl + "colonna 3" + nl + "valore A" + nl, g.Said());
+
+            g.Grid.CurrentCell = rows[0].Cells[3];
+            g.Key(Keys.R | Keys.Control);
+            g.Key(Keys.P | Keys.Control);
+            Assert.Equal("", g.Said());
         }
 
         [Fact]
