@@ -99,13 +99,13 @@ namespace ABbiCci
         {
             board = new int[5, 5] { { 65, 0, 66, 0, 67 }, { 0, 65, 67, 66, 0 }, { 66, 67, 0, 0, 65 }, { 0, 0, 65, 67, 66 }, { 67, 66, 0, 65, 0 } };
             visited = new bool[5, 5];
-            int r, j12, apoR, k;
+            int r, c, apoR, k;
             //swap rows
             for (r = 0; r < 4; r++)
             {
-                for (j12 = 1; j12 < 5; j12++)
+                for (c = 1; c < 5; c++)
                 {
-                    apoR = rnd.Next(j12, 5);
+                    apoR = rnd.Next(c, 5);
                     for (k = 0; k < 5; k++)
                     {
                         int n;
@@ -120,9 +120,9 @@ namespace ABbiCci
             //swap columns
             for (r = 0; r < 4; r++)
             {
-                for (j12 = 1; j12 < 5; j12++)
+                for (c = 1; c < 5; c++)
                 {
-                    apoC = rnd.Next(j12, 5);
+                    apoC = rnd.Next(c, 5);
                     for (k = 0; k < 5; k++)
                     {
                         int n;
@@ -137,37 +137,37 @@ namespace ABbiCci
             dataGridView1.RowCount = 7;
             bool found;
             int j = 0;
-            //find view 0
-            for (j12 = 0; j12 < 5; j12++)
+            //find view north
+            for (c = 0; c < 5; c++)
             {
                 found = false;
                 for (j = 0; j < 5 && !found; j++)
                 {
-                    if (board[j, j12] > 0)
+                    if (board[j, c] > 0)
                     {
                         found = true;
                         j = j - 1;
                     }
                 }
-                dataGridView1.Rows[0].Cells[j12 + 1].Value = System.Convert.ToChar(board[j, j12]);
-                dataGridView1.Rows[0].Cells[j12 + 1].Style.BackColor = Color.LightGoldenrodYellow;
+                dataGridView1.Rows[0].Cells[c + 1].Value = System.Convert.ToChar(board[j, c]);
+                dataGridView1.Rows[0].Cells[c + 1].Style.BackColor = Color.LightGoldenrodYellow;
             }
-            //find view 6
-            for (j12 = 0; j12 < 5; j12++)
+            //find view south
+            for (c = 0; c < 5; c++)
             {
                 found = false;
                 for (j = 4; j > -1 && !found; j--)
                 {
-                    if (board[j, j12] > 0)
+                    if (board[j, c] > 0)
                     {
                         found = true;
                         j = j + 1;
                     }
                 }
-                dataGridView1.Rows[6].Cells[j12 + 1].Value = System.Convert.ToChar(board[j, j12]);
-                dataGridView1.Rows[6].Cells[j12 + 1].Style.BackColor = Color.LightGoldenrodYellow;
+                dataGridView1.Rows[6].Cells[c + 1].Value = System.Convert.ToChar(board[j, c]);
+                dataGridView1.Rows[6].Cells[c + 1].Style.BackColor = Color.LightGoldenrodYellow;
             }
-            //find view 1
+            //find view west
             for (r = 0; r < 5; r++)
             {
                 found = false;
@@ -182,7 +182,7 @@ namespace ABbiCci
                 dataGridView1.Rows[r + 1].Cells[0].Value = System.Convert.ToChar(board[r, j]);
                 dataGridView1.Rows[r + 1].Cells[0].Style.BackColor = Color.LightGoldenrodYellow;
             }
-            //find view 3
+            //find view east
             for (r = 0; r < 5; r++)
             {
                 found = false;
