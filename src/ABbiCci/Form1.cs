@@ -97,7 +97,7 @@ namespace ABbiCci
 
         private void newGame()
         {
-            board = new int[5, 5] { { 65, 0, 66, 0, 67 }, { 0, 65, 67, 66, 0 }, { 66, 67, 0, 0, 65 }, { 0, 0, 65, 67, 66 }, { 67, 66, 0, 65, 0 } };
+            board = new int[5, 5] { { 'A', 0, 'B', 0, 'C' }, { 0, 'A', 'C', 'B', 0 }, { 'B', 'C', 0, 0, 'A' }, { 0, 0, 'A', 'C', 'B' }, { 'C', 'B', 0, 'A', 0 } };
             visited = new bool[5, 5];
             int r, c, apoR, k;
             //swap rows
@@ -197,7 +197,7 @@ namespace ABbiCci
                 dataGridView1.Rows[r + 1].Cells[6].Value = System.Convert.ToChar(board[r, j]);
                 dataGridView1.Rows[r + 1].Cells[6].Style.BackColor = Color.LightGoldenrodYellow;
             }
-            dataGridView1.CurrentCell = dataGridView1.CurrentCell = dataGridView1.Rows[1].Cells[1];
+            dataGridView1.CurrentCell = dataGridView1.Rows[1].Cells[1];
             loadAndPlayClip("Inizio gioco");
             System.Windows.Forms.SendKeys.Flush();
             allowUserInput(true);
@@ -214,7 +214,7 @@ namespace ABbiCci
             loadAndPlayClip("Immesso " + keyChar.ToString());
             if (RealTimecheckCB.Checked)
             {
-                if (board[r - 1, j - 1] == (int)keyChar)
+                if (board[r - 1, j - 1] == keyChar)
                 {
                     dataGridView1.Rows[r].Cells[j].Style = new DataGridViewCellStyle { ForeColor = Color.Green, BackColor = cl };
                     System.Windows.Forms.Application.DoEvents();
@@ -523,8 +523,7 @@ namespace ABbiCci
                 loadAndPlayClip("Cancellato");
                 return true;
             }
-            int key = (int)keyData;
-            if (key >= 65 && key <= 67 && !onBorder)
+            if (keyData >= Keys.A && keyData <= Keys.C && !onBorder)
             {
                 treatChoise((char)keyData);
                 return true;
