@@ -52,15 +52,15 @@ namespace ABbiCci
                 for (int i = 0; fl != null && i < fl.Length; i++)
                 {
                     string rec = fl[i];
-                    string[] lines = rec.Split('=');
-                    if (lines.Length == 2)
+                    string[] parts = rec.Split('=');
+                    if (parts.Length == 2)
                     {
-                        switch (lines[0])
+                        switch (parts[0])
                         {
                             case INI_SILENT:
                                 try
                                 {
-                                    silentCB.Checked = Boolean.Parse(lines[1]);
+                                    silentCB.Checked = Boolean.Parse(parts[1]);
                                 }
                                 catch
                                 {
@@ -70,7 +70,7 @@ namespace ABbiCci
                             case INI_SKIPINTRO:
                                 try
                                 {
-                                    skipIntroCB.Checked = Boolean.Parse(lines[1]);
+                                    skipIntroCB.Checked = Boolean.Parse(parts[1]);
                                 }
                                 catch
                                 {
@@ -80,7 +80,7 @@ namespace ABbiCci
                             case INI_REALTIMECHECK:
                                 try
                                 {
-                                    RealTimecheckCB.Checked = Boolean.Parse(lines[1]);
+                                    RealTimecheckCB.Checked = Boolean.Parse(parts[1]);
                                 }
                                 catch
                                 {
