@@ -367,7 +367,7 @@ namespace ABbiCci
                 }
                 else
                 {
-                    messageForm mess = new messageForm(0);
+                    messageForm mess = new messageForm(messageForm.INTRO);
                     DialogResult res = mess.ShowDialog();
                     skipIntroCB.Checked = (res == DialogResult.No);
                 }
@@ -576,7 +576,7 @@ namespace ABbiCci
         private void visualVersion()
         {
             versionForm vrsn = new versionForm();
-            DialogResult res = vrsn.ShowDialog();
+            vrsn.ShowDialog();
         }
 
         private void myHelp()
@@ -607,8 +607,8 @@ namespace ABbiCci
 
         private void visualHelp()
         {
-            messageForm mf = new messageForm(1);
-            DialogResult res = mf.ShowDialog();
+            messageForm mf = new messageForm(messageForm.HELP);
+            mf.ShowDialog();
         }
 
         private void showError()
